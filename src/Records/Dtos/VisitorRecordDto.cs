@@ -1,0 +1,13 @@
+using Zalvotia.Ics.Visitor.Enums;
+
+namespace Zalvotia.Ics.Visitor.Records.Dtos;
+
+public class VisitorRecordDto
+{
+    public Guid Id { get; set; }
+    public Guid AreaId { get; set; }
+    public string Name { get; set; }
+    public string CardNumber { get; set; }
+    public DateTime EntryTime { get; set; }
+    public VisitorRecordCheckState CheckState { get; set; }
+}
