@@ -1,4 +1,5 @@
 using AutoMapper;
+using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.Identity;
 using Zalvotia.Ics.Visitor.Infos.Dtos;
@@ -13,7 +14,7 @@ public class VisitorAreaManagerAppService(VisitorDbContext dbContext, IMapper ob
 
     public virtual async Task<ListResultDto<IdentityUserDto>> GetAllUsersAsync(Guid areaId)
     {
-        var managerIds = DbContext.VisitorAreaManagers.Where(manager => manager.AreaId == areaId).Select(manager => manager.UserId).ToHashSet();
+        var managerIds = await DbContext.VisitorAreaManagers.Where(manager => manager.AreaId == areaId).Select(manager => manager.UserId).ToListAsync();
         return new((await userService.GetListAsync()).Items.Where(user => !managerIds.Contains(user.Id)).ToList());
     }
 
