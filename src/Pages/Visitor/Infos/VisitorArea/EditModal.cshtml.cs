@@ -26,8 +26,7 @@ public class EditModalModel : VisitorPageModel
     public virtual async Task OnGetAsync()
     {
         // Id comes from the query on get and from the hidden input on post.
-        var getAsync = await _service.GetAsync(Id);
-        var dto = getAsync;
+        var dto = await _service.GetAsync(Id);
 
         ViewModel = ObjectMapper.Map<VisitorAreaDto, CreateEditVisitorAreaViewModel>(dto);
     }

@@ -27,8 +27,7 @@ public class EditModalModel : VisitorPageModel
     {
         // Id arrives on the query string because SupportsGet is set, and is posted back through
         // the hidden input.
-        var getAsync = await _service.GetAsync(Id);
-        var dto = getAsync;
+        var dto = await _service.GetAsync(Id);
 
         ViewModel = ObjectMapper.Map<VisitorDoorDto, EditVisitorDoorViewModel>(dto);
     }
