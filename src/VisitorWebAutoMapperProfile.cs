@@ -35,7 +35,7 @@ public class VisitorWebAutoMapperProfile : Profile
 
         CreateMap<VisitorAreaManagerDto, EditVisitorAreaManagerViewModel>();
         CreateMap<CreateVisitorAreaManagerViewModel, CreateVisitorAreaManagerDto>()
-            .ForMember(_ => _.UserName, opts => opts.Ignore());
+            .ForMember(dto => dto.UserName, opts => opts.Ignore());
         CreateMap<EditVisitorAreaManagerViewModel, UpdateVisitorAreaManagerDto>();
         #endregion
     }
